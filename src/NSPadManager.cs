@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class NSPadManager : MonoBehaviour
+{
+  [SerializeField]
+  private bool DebugMode;
+  [SerializeField]
+  private float CheckTime = 1.5f;
+
+  private float m_checkTimeLeft;
+
+  void Start()
+  {
+    this.m_checkTimeLeft = this.CheckTime;
+  }
+
+  /// <summary>
+  /// Opens the controller support applet on request, but the method it calls has an empty body, so
+  /// nothing is shown yet.
+  /// </summary>
+  public void ShowApplet()
+  {
+    ShowControllerSupport();
+  }
+
+  private bool IsNpadValid()
+  {
+    return true;
+  }
+
+  private void ShowControllerSupport()
+  {
+  }
+}
