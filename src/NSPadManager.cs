@@ -15,8 +15,7 @@ public class NSPadManager : MonoBehaviour
   }
 
   /// <summary>
-  /// Opens the controller support applet on request, but the method it calls has an empty body, so
-  /// nothing is shown yet.
+  /// Opens the controller support applet on request.
   /// </summary>
   public void ShowApplet()
   {
@@ -30,5 +29,6 @@ public class NSPadManager : MonoBehaviour
 
   private void ShowControllerSupport()
   {
+    ControllerSupportApplet.Show();
   }
 }
