@@ -83,7 +83,6 @@ namespace UnityEngine.SceneManagement
 {
   public enum LoadSceneMode
   {
-    Single,
     Additive
   }
 }
